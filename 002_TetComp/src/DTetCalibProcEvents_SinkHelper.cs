@@ -1,0 +1,48 @@
+namespace TetComp
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Forwards calibration-procedure callbacks to managed delegates; each event is ignored when
+    /// its delegate field is null.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class DTetCalibProcEvents_SinkHelper : DTetCalibProcEvents
+    {
+        public DTetCalibProcEvents_OnCalibrationEndEventHandler m_OnCalibrationEndDelegate;
+
+        public DTetCalibProcEvents_OnKeyDownEventHandler m_OnKeyDownDelegate;
+
+        /// <summary>
+        /// Connection cookie, zero until a connection is made.
+        /// </summary>
+        public int m_dwCookie;
+        public void OnCalibrationEnd(int a)
+        {
+            if (this.m_OnCalibrationEndDelegate != null)
+            {
+                this.m_OnCalibrationEndDelegate(a);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// The key code is forwarded as the raw int received, with no mapping.
+        /// </summary>
+        public void OnKeyDown(int a)
+        {
+            if (this.m_OnKeyDownDelegate != null)
+            {
+                this.m_OnKeyDownDelegate(a);
+                return;
+            }
+        }
+        internal DTetCalibProcEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnCalibrationEndDelegate = null;
+            this.m_OnKeyDownDelegate = null;
+        }
+    }
+}

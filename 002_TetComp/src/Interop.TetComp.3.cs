@@ -1,0 +1,869 @@
+namespace TetComp {
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System;
+    
+    
+    /// <summary>
+    /// Status code delivered with gaze and calibration samples. The integers cross the COM boundary
+    /// as they are, so they must match the component's values; renumbering would misreport every
+    /// sample.
+    /// </summary>
+    public enum TET_EXCEPTION_CODE_ {
+        
+        TET_EXCEPTION_CODE_INVALID_VALUE = -1,
+        
+        /// <summary>
+        /// Zero means OK; any other value is one of the conditions named here.
+        /// </summary>
+        TET_EXCEPTION_CODE_OK = 0,
+        
+        TET_EXCEPTION_CODE_ASTIGMATIC = 1,
+        
+        TET_EXCEPTION_CODE_NOT_FOUND = 2,
+        
+        TET_EXCEPTION_CODE_GLASSES = 3,
+        
+        TET_EXCEPTION_CODE_SUNLIGHT = 4,
+    }
+
+    /// <summary>
+    /// Because of the CoClass attribute, C# allows new TetClient(), which creates a TetClientClass
+    /// and returns it through this interface.
+    /// </summary>
+    [ComImport, Guid("B20D6AE9-AB7D-4343-9D6A-24BC3EB0C5A4"), CoClass(typeof(TetClientClass)), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public interface TetClient : ITetClient, _ITetClientEvents_Event {
+    }
+
+    /// <summary>
+    /// The extern members have no body; the runtime forwards each call to the underlying COM
+    /// object. ClassInterface None exposes no automatic class interface, only the listed ones.
+    /// </summary>
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("C5040B92-435F-4750-B972-EF59D8CE8B5B")]
+    public class TetClientClass : ITetClient, _ITetClientEvents_Event {
+        extern ~TetClientClass();
+        public virtual extern void add_OnGazeData(_ITetClientEvents_OnGazeDataEventHandler handler);
+        public virtual extern void remove_OnGazeData(_ITetClientEvents_OnGazeDataEventHandler handler);
+        public virtual extern void add_OnCalibrationGazeData(_ITetClientEvents_OnCalibrationGazeDataEventHandler handler);
+        public virtual extern void remove_OnCalibrationGazeData(_ITetClientEvents_OnCalibrationGazeDataEventHandler handler);
+        public virtual extern void add_OnPostGazeData(_ITetClientEvents_OnPostGazeDataEventHandler handler);
+        public virtual extern void remove_OnPostGazeData(_ITetClientEvents_OnPostGazeDataEventHandler handler);
+        public virtual extern void add_OnPostCalibrationGazeData(_ITetClientEvents_OnPostCalibrationGazeDataEventHandler handler);
+        public virtual extern void remove_OnPostCalibrationGazeData(_ITetClientEvents_OnPostCalibrationGazeDataEventHandler handler);
+        public virtual extern void add_OnTrackingStarted(_ITetClientEvents_OnTrackingStartedEventHandler handler);
+        public virtual extern void remove_OnTrackingStarted(_ITetClientEvents_OnTrackingStartedEventHandler handler);
+        public virtual extern void add_OnTrackingStopped(_ITetClientEvents_OnTrackingStoppedEventHandler handler);
+        public virtual extern void remove_OnTrackingStopped(_ITetClientEvents_OnTrackingStoppedEventHandler handler);
+        public virtual extern void add_OnAddCalibrationPointStarted(_ITetClientEvents_OnAddCalibrationPointStartedEventHandler handler);
+        public virtual extern void remove_OnAddCalibrationPointStarted(_ITetClientEvents_OnAddCalibrationPointStartedEventHandler handler);
+        public virtual extern void add_OnAddCalibrationPointEnded(_ITetClientEvents_OnAddCalibrationPointEndedEventHandler handler);
+        public virtual extern void remove_OnAddCalibrationPointEnded(_ITetClientEvents_OnAddCalibrationPointEndedEventHandler handler);
+        /// <summary>
+        /// Returns the component's int result unchanged; nothing here interprets it.
+        /// </summary>
+        public virtual extern int Init();
+        public virtual extern int GetTimestamp();
+        public virtual extern bool IsConnected();
+        public virtual extern void add_OnGazeDataEx(_ITetClientEvents_OnGazeDataExEventHandler handler);
+        public virtual extern void remove_OnGazeDataEx(_ITetClientEvents_OnGazeDataExEventHandler handler);
+        public virtual extern void add_OnCalibrationGazeDataEx(_ITetClientEvents_OnCalibrationGazeDataExEventHandler handler);
+        public virtual extern void remove_OnCalibrationGazeDataEx(_ITetClientEvents_OnCalibrationGazeDataExEventHandler handler);
+        public virtual extern void add_OnPostGazeDataEx(_ITetClientEvents_OnPostGazeDataExEventHandler handler);
+        public virtual extern void remove_OnPostGazeDataEx(_ITetClientEvents_OnPostGazeDataExEventHandler handler);
+        public virtual extern void add_OnPostCalibrationGazeDataEx(_ITetClientEvents_OnPostCalibrationGazeDataExEventHandler handler);
+        public virtual extern void remove_OnPostCalibrationGazeDataEx(_ITetClientEvents_OnPostCalibrationGazeDataExEventHandler handler);
+        public virtual extern void add_OnAddCalibrationPointStartedEx(_ITetClientEvents_OnAddCalibrationPointStartedExEventHandler handler);
+        public virtual extern void remove_OnAddCalibrationPointStartedEx(_ITetClientEvents_OnAddCalibrationPointStartedExEventHandler handler);
+        public virtual extern void add_OnAddCalibrationPointEndedEx(_ITetClientEvents_OnAddCalibrationPointEndedExEventHandler handler);
+        public virtual extern void remove_OnAddCalibrationPointEndedEx(_ITetClientEvents_OnAddCalibrationPointEndedExEventHandler handler);
+    }
+
+    /// <summary>
+    /// Because of the CoClass attribute, new TetTrackStatus() creates a TetTrackStatusClass.
+    /// </summary>
+    [ComImport, CoClass(typeof(TetTrackStatusClass)), Guid("02F71AF3-402E-42C7-9F16-433FE22E2BD9"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public interface TetTrackStatus : ITetTrackStatus, _ITetTrackStatusEvents_Event {
+    }
+
+    [ComImport, Guid("23B65B21-9169-4E17-81B4-13BB5B44690F"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
+    public class TetTrackStatusClass : ITetTrackStatus, _ITetTrackStatusEvents_Event {
+        extern ~TetTrackStatusClass();
+        public virtual extern void add_OnStopped(_ITetTrackStatusEvents_OnStoppedEventHandler handler);
+        public virtual extern void remove_OnStopped(_ITetTrackStatusEvents_OnStoppedEventHandler handler);
+        public virtual extern int Init();
+    }
+
+    /// <summary>
+    /// FHidden only hides the interface from type browsers; calls still go through it.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden), ComImport, Guid("F1170307-CF80-49C2-9F0A-6F4A298FD2D9")]
+    public interface ITetClient {
+        [DispId(1)]
+        int Init();
+        [DispId(2)]
+        int GetTimestamp();
+        [DispId(3)]
+        bool IsConnected();
+    }
+
+    [ComImport, Guid("4CBDE0C0-EE06-46E3-A51D-A5C9157F2167"), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface ITetClientEx {
+        [DispId(22)]
+        void add_OnGazeDataEx(_ITetClientEvents_OnGazeDataExEventHandler handler);
+        [DispId(22)]
+        void remove_OnGazeDataEx(_ITetClientEvents_OnGazeDataExEventHandler handler);
+        [DispId(23)]
+        void add_OnCalibrationGazeDataEx(_ITetClientEvents_OnCalibrationGazeDataExEventHandler handler);
+        [DispId(23)]
+        void remove_OnCalibrationGazeDataEx(_ITetClientEvents_OnCalibrationGazeDataExEventHandler handler);
+        [DispId(24)]
+        void add_OnPostGazeDataEx(_ITetClientEvents_OnPostGazeDataExEventHandler handler);
+        [DispId(24)]
+        void remove_OnPostGazeDataEx(_ITetClientEvents_OnPostGazeDataExEventHandler handler);
+        [DispId(25)]
+        void add_OnPostCalibrationGazeDataEx(_ITetClientEvents_OnPostCalibrationGazeDataExEventHandler handler);
+        [DispId(25)]
+        void remove_OnPostCalibrationGazeDataEx(_ITetClientEvents_OnPostCalibrationGazeDataExEventHandler handler);
+        [DispId(26)]
+        void add_OnAddCalibrationPointStartedEx(_ITetClientEvents_OnAddCalibrationPointStartedExEventHandler handler);
+        [DispId(26)]
+        void remove_OnAddCalibrationPointStartedEx(_ITetClientEvents_OnAddCalibrationPointStartedExEventHandler handler);
+        [DispId(27)]
+        void add_OnAddCalibrationPointEndedEx(_ITetClientEvents_OnAddCalibrationPointEndedExEventHandler handler);
+        [DispId(27)]
+        void remove_OnAddCalibrationPointEndedEx(_ITetClientEvents_OnAddCalibrationPointEndedExEventHandler handler);
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden), Guid("0A39DCFA-671F-4BF0-9E81-9340CA2B36B1")]
+    public interface ITetTrackStatus {
+        [DispId(5)]
+        int Init();
+    }
+
+    /// <summary>
+    /// Delegates are not exposed to COM; they only carry handlers on the managed side. The
+    /// parameters mirror OnGazeData.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnGazeDataEventHandler(float timestamp, float x, float y, TET_EXCEPTION_CODE_ exceptionCode);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnCalibrationGazeDataEventHandler(float timestamp, float x, float y, TET_EXCEPTION_CODE_ exceptionCode);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnPostGazeDataEventHandler(float timestamp, float x, float y, TET_EXCEPTION_CODE_ exceptionCode);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnPostCalibrationGazeDataEventHandler(float timestamp, float x, float y, TET_EXCEPTION_CODE_ exceptionCode);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnTrackingStartedEventHandler(float fromTimestamp);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnTrackingStoppedEventHandler(float fromTimestamp, float toTimestamp);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnAddCalibrationPointStartedEventHandler(float timestamp, float x, float y);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnAddCalibrationPointEndedEventHandler(float timestamp, float x, float y);
+
+    /// <summary>
+    /// The Ex form inserts six head values between y and exceptionCode, in the order the component
+    /// sends them.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnGazeDataExEventHandler(float timestamp, float x, float y, float head_x, float head_y, float head_z, float head_pos_x, float head_pos_y, float head_pos_z, TET_EXCEPTION_CODE_ exceptionCode);
+
+    /// <summary>
+    /// Besides the six head values, the calibration Ex form adds three leaf_*_mm values before
+    /// exceptionCode.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnCalibrationGazeDataExEventHandler(float timestamp, float x, float y, float head_x, float head_y, float head_z, float head_pos_x, float head_pos_y, float head_pos_z, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm, TET_EXCEPTION_CODE_ exceptionCode);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnPostGazeDataExEventHandler(float timestamp, float x, float y, float head_x, float head_y, float head_z, float head_pos_x, float head_pos_y, float head_pos_z, TET_EXCEPTION_CODE_ exceptionCode);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnPostCalibrationGazeDataExEventHandler(float timestamp, float x, float y, float head_x, float head_y, float head_z, float head_pos_x, float head_pos_y, float head_pos_z, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm, TET_EXCEPTION_CODE_ exceptionCode);
+
+    /// <summary>
+    /// The calibration-point Ex forms carry three leaf_*_mm values after x and y and have no status
+    /// code.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnAddCalibrationPointStartedExEventHandler(float timestamp, float x, float y, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm);
+
+    [ComVisible(false)]
+    public delegate void _ITetClientEvents_OnAddCalibrationPointEndedExEventHandler(float timestamp, float x, float y, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm);
+
+    /// <summary>
+    /// Event interface the component calls through IDispatch by DispId. Each DispId and the
+    /// parameter order must stay as the component sends them, or events reach the wrong method or
+    /// the arguments shift.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), ComVisible(false), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _ITetClientEvents {
+        [DispId(1)]
+        void OnGazeData(float timestamp, float x, float y, TET_EXCEPTION_CODE_ exceptionCode);
+        [DispId(2)]
+        void OnCalibrationGazeData(float timestamp, float x, float y, TET_EXCEPTION_CODE_ exceptionCode);
+        [DispId(3)]
+        void OnPostGazeData(float timestamp, float x, float y, TET_EXCEPTION_CODE_ exceptionCode);
+        [DispId(4)]
+        void OnPostCalibrationGazeData(float timestamp, float x, float y, TET_EXCEPTION_CODE_ exceptionCode);
+        [DispId(5)]
+        void OnTrackingStarted(float fromTimestamp);
+        [DispId(6)]
+        void OnTrackingStopped(float fromTimestamp, float toTimestamp);
+        [DispId(7)]
+        void OnAddCalibrationPointStarted(float timestamp, float x, float y);
+        [DispId(8)]
+        void OnAddCalibrationPointEnded(float timestamp, float x, float y);
+        [DispId(28)]
+        void OnGazeDataEx(float timestamp, float x, float y, float head_x, float head_y, float head_z, float head_pos_x, float head_pos_y, float head_pos_z, TET_EXCEPTION_CODE_ exceptionCode);
+        [DispId(29)]
+        void OnCalibrationGazeDataEx(float timestamp, float x, float y, float head_x, float head_y, float head_z, float head_pos_x, float head_pos_y, float head_pos_z, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm, TET_EXCEPTION_CODE_ exceptionCode);
+        [DispId(30)]
+        void OnPostGazeDataEx(float timestamp, float x, float y, float head_x, float head_y, float head_z, float head_pos_x, float head_pos_y, float head_pos_z, TET_EXCEPTION_CODE_ exceptionCode);
+        [DispId(31)]
+        void OnPostCalibrationGazeDataEx(float timestamp, float x, float y, float head_x, float head_y, float head_z, float head_pos_x, float head_pos_y, float head_pos_z, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm, TET_EXCEPTION_CODE_ exceptionCode);
+        [DispId(32)]
+        void OnAddCalibrationPointStartedEx(float timestamp, float x, float y, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm);
+        [DispId(33)]
+        void OnAddCalibrationPointEndedEx(float timestamp, float x, float y, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm);
+    }
+
+    [ComVisible(false), InterfaceType(ComInterfaceType.InterfaceIsIInspectable), TypeLibType(TypeLibTypeFlags.FRestricted)]
+    public interface _ITetClientEvents_Event {
+        /// <summary>
+        /// The add and remove for one event carry the DispId of the matching method in
+        /// _ITetClientEvents, 1 to 8.
+        /// </summary>
+        [DispId(1)]
+        void add_OnGazeData(_ITetClientEvents_OnGazeDataEventHandler handler);
+        [DispId(1)]
+        void remove_OnGazeData(_ITetClientEvents_OnGazeDataEventHandler handler);
+        [DispId(2)]
+        void add_OnCalibrationGazeData(_ITetClientEvents_OnCalibrationGazeDataEventHandler handler);
+        [DispId(2)]
+        void remove_OnCalibrationGazeData(_ITetClientEvents_OnCalibrationGazeDataEventHandler handler);
+        [DispId(3)]
+        void add_OnPostGazeData(_ITetClientEvents_OnPostGazeDataEventHandler handler);
+        [DispId(3)]
+        void remove_OnPostGazeData(_ITetClientEvents_OnPostGazeDataEventHandler handler);
+        [DispId(4)]
+        void add_OnPostCalibrationGazeData(_ITetClientEvents_OnPostCalibrationGazeDataEventHandler handler);
+        [DispId(4)]
+        void remove_OnPostCalibrationGazeData(_ITetClientEvents_OnPostCalibrationGazeDataEventHandler handler);
+        [DispId(5)]
+        void add_OnTrackingStarted(_ITetClientEvents_OnTrackingStartedEventHandler handler);
+        [DispId(5)]
+        void remove_OnTrackingStarted(_ITetClientEvents_OnTrackingStartedEventHandler handler);
+        [DispId(6)]
+        void add_OnTrackingStopped(_ITetClientEvents_OnTrackingStoppedEventHandler handler);
+        [DispId(6)]
+        void remove_OnTrackingStopped(_ITetClientEvents_OnTrackingStoppedEventHandler handler);
+        [DispId(7)]
+        void add_OnAddCalibrationPointStarted(_ITetClientEvents_OnAddCalibrationPointStartedEventHandler handler);
+        [DispId(7)]
+        void remove_OnAddCalibrationPointStarted(_ITetClientEvents_OnAddCalibrationPointStartedEventHandler handler);
+        [DispId(8)]
+        void add_OnAddCalibrationPointEnded(_ITetClientEvents_OnAddCalibrationPointEndedEventHandler handler);
+        [DispId(8)]
+        void remove_OnAddCalibrationPointEnded(_ITetClientEvents_OnAddCalibrationPointEndedEventHandler handler);
+    }
+
+    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    public interface _ITetTrackStatusEvents {
+        [DispId(1)]
+        void OnStopped();
+    }
+
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _ITetTrackStatusEvents_Event {
+        [DispId(1)]
+        void add_OnStopped(_ITetTrackStatusEvents_OnStoppedEventHandler handler);
+        [DispId(1)]
+        void remove_OnStopped(_ITetTrackStatusEvents_OnStoppedEventHandler handler);
+    }
+}
+namespace TetComp {
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
+
+    internal sealed partial class _ITetClientEvents_EventProvider : IDisposable, _ITetClientEvents_Event {
+        /// <summary>
+        /// m_ConnectionPoint and m_aEventSinkHelpers are set together by Init and cleared together
+        /// by the last remove, so they are either both null or both set.
+        /// </summary>
+        private IConnectionPoint m_ConnectionPoint;
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        /// <summary>
+        /// Holds one helper per add call, in subscription order. Remove searches from the front, so
+        /// it takes the earliest matching subscription.
+        /// </summary>
+        private ArrayList m_aEventSinkHelpers;
+
+        /// <summary>
+        /// Looks up the connection point for the event interface and starts an empty helper list.
+        /// It is only called while m_ConnectionPoint is null, so it never replaces a list that
+        /// still holds live connections.
+        /// </summary>
+        private void Init() {
+            IConnectionPoint tmp;
+            // The Guid(byte[]) constructor requires exactly 16 bytes and throws ArgumentException
+            // for any other length.
+            Guid guid = new Guid(new byte[] { 
+                        0x0a, 0xe3, 0xd0, 0x4d, 0x4b, 0xa3, 0x41, 0x42, 0x84, 0x52, 0x54, 0x4b, 0xe0, 0x67, 4, 0x93});
+            // A failing HRESULT from FindConnectionPoint is thrown as an exception, and both
+            // fields then keep their null values.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
+            this.m_ConnectionPoint = (IConnectionPoint) tmp;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+
+        /// <summary>
+        /// Each call makes its own sink helper and its own Advise connection, even for a handler
+        /// already added. N adds of one handler therefore need N removes to end them all.
+        /// </summary>
+        public void add_OnGazeData(_ITetClientEvents_OnGazeDataEventHandler handler) {
+            // Locks on the provider instance itself, so every add and remove on this provider is
+            // serialized. The finally block releases the lock even if Init or Advise throws.
+            Monitor.Enter(this);
+            try {
+                // The connection point is looked up lazily, on the first subscription and again
+                // after the last remove has released it.
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetClientEvents_SinkHelper sinkHelper = new _ITetClientEvents_SinkHelper();
+                int pdwCookie = 0;
+                // The helper goes into the list only after Advise returns. If Advise throws, the
+                // list is unchanged while the connection point found by Init stays held.
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                // The cookie is kept on the helper because Unadvise needs it to end exactly this
+                // connection.
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnGazeDataDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same pattern as add_OnGazeData; only the helper field that holds the handler differs.
+        /// </summary>
+        public void add_OnCalibrationGazeData(_ITetClientEvents_OnCalibrationGazeDataEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetClientEvents_SinkHelper sinkHelper = new _ITetClientEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnCalibrationGazeDataDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same pattern as add_OnGazeData, storing the handler in the post-gaze field.
+        /// </summary>
+        public void add_OnPostGazeData(_ITetClientEvents_OnPostGazeDataEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetClientEvents_SinkHelper sinkHelper = new _ITetClientEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnPostGazeDataDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same pattern as add_OnGazeData, storing the handler in the post-calibration field.
+        /// </summary>
+        public void add_OnPostCalibrationGazeData(_ITetClientEvents_OnPostCalibrationGazeDataEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetClientEvents_SinkHelper sinkHelper = new _ITetClientEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnPostCalibrationGazeDataDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same pattern as add_OnGazeData, storing the handler in the tracking-started field.
+        /// </summary>
+        public void add_OnTrackingStarted(_ITetClientEvents_OnTrackingStartedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetClientEvents_SinkHelper sinkHelper = new _ITetClientEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnTrackingStartedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same pattern as add_OnGazeData, storing the handler in the tracking-stopped field.
+        /// </summary>
+        public void add_OnTrackingStopped(_ITetClientEvents_OnTrackingStoppedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetClientEvents_SinkHelper sinkHelper = new _ITetClientEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnTrackingStoppedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same pattern as add_OnGazeData, storing the handler in the calibration-point-started
+        /// field.
+        /// </summary>
+        public void add_OnAddCalibrationPointStarted(_ITetClientEvents_OnAddCalibrationPointStartedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetClientEvents_SinkHelper sinkHelper = new _ITetClientEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnAddCalibrationPointStartedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same pattern as add_OnGazeData, storing the handler in the calibration-point-ended
+        /// field.
+        /// </summary>
+        public void add_OnAddCalibrationPointEnded(_ITetClientEvents_OnAddCalibrationPointEndedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetClientEvents_SinkHelper sinkHelper = new _ITetClientEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnAddCalibrationPointEndedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Removes one subscription for this handler. The lock is held across the search, Unadvise
+        /// and release, so a concurrent add cannot use a connection point this call is releasing.
+        /// </summary>
+        public void remove_OnGazeData(_ITetClientEvents_OnGazeDataEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                // A null list means nothing is subscribed, either before any add or after the last
+                // remove. The call is then a no-op, as it is when no helper matches.
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    // The bound stays at the count read before removal. This only works because
+                    // the loop breaks right after RemoveAt and never reads the shifted entries.
+                    for (int i = 0; i < count; i++) {
+                        _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        // Delegate.Equals matches on target and method, so a new delegate built
+                        // from the same method on the same object removes a subscription made with
+                        // another instance. Only the first match is removed, so a handler added
+                        // twice needs two remove calls.
+                        if ((helper.m_OnGazeDataDelegate != null) && helper.m_OnGazeDataDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            // The cookie is the one Advise returned for this helper. Only this
+                            // helper's connection ends; other handlers on the same connection
+                            // point keep receiving events.
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            // count was read before RemoveAt, so count <= 1 means the helper just
+                            // removed was the last one. The connection point is then released and
+                            // both fields are nulled, and the next add runs Init again to find it
+                            // afresh. With two handlers subscribed, the first removal sees count 2
+                            // and keeps the connection; the second sees count 1 and releases it.
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same rules as remove_OnGazeData. A helper whose calibration field is null is skipped, so
+        /// subscriptions to other events never match here.
+        /// </summary>
+        public void remove_OnCalibrationGazeData(_ITetClientEvents_OnCalibrationGazeDataEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnCalibrationGazeDataDelegate != null) && helper.m_OnCalibrationGazeDataDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same rules as remove_OnGazeData, matching only on the post-gaze field.
+        /// </summary>
+        public void remove_OnPostGazeData(_ITetClientEvents_OnPostGazeDataEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnPostGazeDataDelegate != null) && helper.m_OnPostGazeDataDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same rules as remove_OnGazeData, matching only on the post-calibration field.
+        /// </summary>
+        public void remove_OnPostCalibrationGazeData(_ITetClientEvents_OnPostCalibrationGazeDataEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnPostCalibrationGazeDataDelegate != null) && helper.m_OnPostCalibrationGazeDataDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same rules as remove_OnGazeData, matching only on the tracking-started field.
+        /// </summary>
+        public void remove_OnTrackingStarted(_ITetClientEvents_OnTrackingStartedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnTrackingStartedDelegate != null) && helper.m_OnTrackingStartedDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same rules as remove_OnGazeData, matching only on the tracking-stopped field.
+        /// </summary>
+        public void remove_OnTrackingStopped(_ITetClientEvents_OnTrackingStoppedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnTrackingStoppedDelegate != null) && helper.m_OnTrackingStoppedDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same rules as remove_OnGazeData, matching only on the calibration-point-started field.
+        /// </summary>
+        public void remove_OnAddCalibrationPointStarted(_ITetClientEvents_OnAddCalibrationPointStartedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnAddCalibrationPointStartedDelegate != null) && helper.m_OnAddCalibrationPointStartedDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Same rules as remove_OnGazeData, matching only on the calibration-point-ended field.
+        /// </summary>
+        public void remove_OnAddCalibrationPointEnded(_ITetClientEvents_OnAddCalibrationPointEndedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnAddCalibrationPointEndedDelegate != null) && helper.m_OnAddCalibrationPointEndedDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// The cast queries the COM object for IConnectionPointContainer and throws
+        /// InvalidCastException if it is not implemented. No connection is made here; that waits
+        /// for the first add.
+        /// </summary>
+        public _ITetClientEvents_EventProvider(object container) {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) container;
+        }
+
+        /// <summary>
+        /// Runs the finalizer's cleanup directly, then suppresses finalization so it does not run a
+        /// second time for this object.
+        /// </summary>
+        public void Dispose() {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+    }
+}
+
+namespace TetComp {
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
+
+    internal sealed partial class _ITetTrackStatusEvents_EventProvider : IDisposable, _ITetTrackStatusEvents_Event {
+        /// <summary>
+        /// Same field invariant as the client provider: both fields are null or both are set.
+        /// </summary>
+        private IConnectionPoint m_ConnectionPoint;
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+
+        /// <summary>
+        /// Same lookup as the client provider, for the track-status event interface; it only runs
+        /// while m_ConnectionPoint is null.
+        /// </summary>
+        private void Init() {
+            IConnectionPoint tmp;
+            Guid guid = new Guid(new byte[] { 
+                        0xe9, 0xa1, 0x19, 0x8e, 0xb5, 0x9d, 0xc6, 0x44, 0xb8, 0x61, 0x7b, 0xe3, 0x92, 230, 0x4c, 0x76});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
+            this.m_ConnectionPoint = (IConnectionPoint) tmp;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+
+        /// <summary>
+        /// Each call makes its own helper and Advise connection; the cookie is stored for the
+        /// matching remove.
+        /// </summary>
+        public void add_OnStopped(_ITetTrackStatusEvents_OnStoppedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint == null) {
+                    this.Init();
+                }
+                _ITetTrackStatusEvents_SinkHelper sinkHelper = new _ITetTrackStatusEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnStoppedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Removes the earliest matching subscription. When it was the last one, the connection
+        /// point is released so the next add finds it afresh.
+        /// </summary>
+        public void remove_OnStopped(_ITetTrackStatusEvents_OnStoppedEventHandler handler) {
+            Monitor.Enter(this);
+            try {
+                if (this.m_aEventSinkHelpers != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _ITetTrackStatusEvents_SinkHelper helper = (_ITetTrackStatusEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        if ((helper.m_OnStoppedDelegate != null) && helper.m_OnStoppedDelegate.Equals((object) handler)) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            // count was read before RemoveAt, so count <= 1 means the list is now
+                            // empty.
+                            if (count <= 1) {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// The cast throws InvalidCastException if the object is not a connection point container.
+        /// No connection is made until the first add.
+        /// </summary>
+        public _ITetTrackStatusEvents_EventProvider(object container) {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) container;
+        }
+
+        /// <summary>
+        /// Runs the finalizer's cleanup directly, then suppresses finalization so it does not run a
+        /// second time.
+        /// </summary>
+        public void Dispose() {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+    }
+}

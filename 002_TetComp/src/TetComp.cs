@@ -1,0 +1,140 @@
+#pragma warning disable 1591
+
+namespace TetComp
+{
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// _ITetTrackStatusEvents_SinkHelper
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _ITetTrackStatusEvents_SinkHelper : TetComp._ITetTrackStatusEvents
+    {
+        
+        /// <summary>
+        /// Null until the host assigns a handler; OnStopped then returns without doing anything.
+        /// </summary>
+        public TetComp._ITetTrackStatusEvents_OnStoppedEventHandler m_OnStoppedDelegate;
+        
+        /// <summary>
+        /// Connection cookie for this receiver, starting at 0; the class only stores it and never
+        /// reads it.
+        /// </summary>
+        public int m_dwCookie;
+
+        public void OnStopped(int a)
+        {
+            // Each event is one COM call, so an event that arrives with no handler assigned is
+            // simply dropped and no exception goes back to the caller.
+            if (m_OnStoppedDelegate != null)
+            {
+                // The argument is passed on unchanged, and any exception the handler throws goes
+                // back to the component that raised the event.
+                m_OnStoppedDelegate(a);
+            }
+        }
+
+        internal _ITetTrackStatusEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnStoppedDelegate = null;
+        }
+    }
+    
+    /// <summary>
+    /// DTetCalibManagerEvents_SinkHelper
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class DTetCalibManagerEvents_SinkHelper : TetComp.DTetCalibManagerEvents
+    {
+        
+        /// <summary>
+        /// Each calibration notice has its own delegate field, so a host can subscribe to only some
+        /// of them and the rest are ignored.
+        /// </summary>
+        public TetComp.DTetCalibManagerEvents_OnPointProcessedEventHandler m_OnPointProcessedDelegate;
+        
+        public TetComp.DTetCalibManagerEvents_OnCalibrationProcessEndedEventHandler m_OnCalibrationProcessEndedDelegate;
+        
+        public TetComp.DTetCalibManagerEvents_OnCalibrationSetEventHandler m_OnCalibrationSetDelegate;
+        
+        public TetComp.DTetCalibManagerEvents_OnCalibPointsChangedEventHandler m_OnCalibPointsChangedDelegate;
+        
+        public TetComp.DTetCalibManagerEvents_OnRecalibPointsChangedEventHandler m_OnRecalibPointsChangedDelegate;
+        
+        public TetComp.DTetCalibManagerEvents_OnRemovePointsChangedEventHandler m_OnRemovePointsChangedDelegate;
+        
+        public int m_dwCookie;
+
+        /// <summary>
+        /// The point notice and the process-ended notice carry one int; the other four notices
+        /// carry no data.
+        /// </summary>
+        public void OnPointProcessed(int a)
+        {
+            if (m_OnPointProcessedDelegate != null)
+            {
+                m_OnPointProcessedDelegate(a);
+            }
+        }
+
+        public void OnCalibrationProcessEnded(int a)
+        {
+            if (m_OnCalibrationProcessEndedDelegate != null)
+            {
+                m_OnCalibrationProcessEndedDelegate(a);
+            }
+        }
+
+        public void OnCalibrationSet()
+        {
+            if (m_OnCalibrationSetDelegate != null)
+            {
+                m_OnCalibrationSetDelegate();
+            }
+        }
+
+        public void OnCalibPointsChanged()
+        {
+            if (m_OnCalibPointsChangedDelegate != null)
+            {
+                m_OnCalibPointsChangedDelegate();
+            }
+        }
+
+        public void OnRecalibPointsChanged()
+        {
+            if (m_OnRecalibPointsChangedDelegate != null)
+            {
+                m_OnRecalibPointsChangedDelegate();
+            }
+        }
+
+        public void OnRemovePointsChanged()
+        {
+            if (m_OnRemovePointsChangedDelegate != null)
+            {
+                m_OnRemovePointsChangedDelegate();
+            }
+        }
+
+        /// <summary>
+        /// Internal, so only this assembly creates receivers; all handlers start null and the
+        /// cookie starts at 0.
+        /// </summary>
+        internal DTetCalibManagerEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnPointProcessedDelegate = null;
+            this.m_OnCalibrationProcessEndedDelegate = null;
+            this.m_OnCalibrationSetDelegate = null;
+            this.m_OnCalibPointsChangedDelegate = null;
+            this.m_OnRecalibPointsChangedDelegate = null;
+            this.m_OnRemovePointsChangedDelegate = null;
+        }
+    }
+}
+#pragma warning restore 1591
