@@ -5,42 +5,6 @@ namespace TetComp
     using System.Runtime.InteropServices;
     
     
-    #region Delegates
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetCalibProcEvents_OnCalibrationEndEventHandler(int result);
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetCalibProcEvents_OnKeyDownEventHandler(int key);
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void DTetTrackStatusEvents_OnStoppedEventHandler(int nErrorCode);
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetClientEvents_OnGazeDataEventHandler(ref TetComp.TetGazeData gazeData);
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetClientEvents_OnCalibrationGazeDataEventHandler(ref TetComp.TetGazeData gazeData);
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetClientEvents_OnPostGazeDataEventHandler(ref TetComp.TetGazeData gazeData);
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetClientEvents_OnPostCalibrationGazeDataEventHandler(ref TetComp.TetGazeData gazeData);
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetClientEvents_OnTrackingStartedEventHandler();
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetClientEvents_OnTrackingStoppedEventHandler(int errorCode);
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetClientEvents_OnAddCalibrationPointStartedEventHandler();
-    
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public delegate void _ITetClientEvents_OnAddCalibrationPointEndedEventHandler(int nErrorCode);
-    #endregion
-    
     #region Event Sink Helpers
     
     /// <summary>

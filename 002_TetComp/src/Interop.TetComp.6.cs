@@ -233,5 +233,29 @@ namespace TetComp
 		[TypeLibFunc(TypeLibFuncFlags.FSource)][MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void OnTrackingStopped([In, MarshalAs(UnmanagedType.Error)]int hr);
 		[TypeLibFunc(TypeLibFuncFlags.FSource)][MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void OnAddCalibrationPointStarted();
 		[TypeLibFunc(TypeLibFuncFlags.FSource)][MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void OnAddCalibrationPointEnded([In, MarshalAs(UnmanagedType.Error)]int hr);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnPointProcessed(DTetCalibManagerEvents_OnPointProcessedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnPointProcessed(DTetCalibManagerEvents_OnPointProcessedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnCalibrationProcessEnded(DTetCalibManagerEvents_OnCalibrationProcessEndedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnCalibrationProcessEnded(DTetCalibManagerEvents_OnCalibrationProcessEndedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnCalibrationSet(DTetCalibManagerEvents_OnCalibrationSetEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnCalibrationSet(DTetCalibManagerEvents_OnCalibrationSetEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnCalibPointsChanged(DTetCalibManagerEvents_OnCalibPointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnCalibPointsChanged(DTetCalibManagerEvents_OnCalibPointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnRecalibPointsChanged(DTetCalibManagerEvents_OnRecalibPointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnRecalibPointsChanged(DTetCalibManagerEvents_OnRecalibPointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnRemovePointsChanged(DTetCalibManagerEvents_OnRemovePointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnRemovePointsChanged(DTetCalibManagerEvents_OnRemovePointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnPointProcessed(_ITetCalibManagerEvents_OnPointProcessedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnPointProcessed(_ITetCalibManagerEvents_OnPointProcessedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnCalibrationProcessEnded(_ITetCalibManagerEvents_OnCalibrationProcessEndedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnCalibrationProcessEnded(_ITetCalibManagerEvents_OnCalibrationProcessEndedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnCalibrationSet(_ITetCalibManagerEvents_OnCalibrationSetEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnCalibrationSet(_ITetCalibManagerEvents_OnCalibrationSetEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnCalibPointsChanged(_ITetCalibManagerEvents_OnCalibPointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnCalibPointsChanged(_ITetCalibManagerEvents_OnCalibPointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnRecalibPointsChanged(_ITetCalibManagerEvents_OnRecalibPointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnRecalibPointsChanged(_ITetCalibManagerEvents_OnRecalibPointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void add_OnRemovePointsChanged(_ITetCalibManagerEvents_OnRemovePointsChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]public virtual extern void remove_OnRemovePointsChanged(_ITetCalibManagerEvents_OnRemovePointsChangedEventHandler handler);
 	}
 }

@@ -31,6 +31,18 @@ namespace TetComp
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ClearData();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnSelectedPointsChanged(DTetCalibPlotEvents_OnSelectedPointsChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnSelectedPointsChanged(DTetCalibPlotEvents_OnSelectedPointsChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnSelectedPointsChanged(_ITetCalibPlotEvents_OnSelectedPointsChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnSelectedPointsChanged(_ITetCalibPlotEvents_OnSelectedPointsChangedEventHandler handler);
     }
     /// <summary>
     /// The numbering starts at 1 and is sent to native code as is, so 0 is not a valid member. Keep
@@ -93,6 +105,30 @@ namespace TetComp
 
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FSource)]
         public virtual extern void OnRemovePointsChanged();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnCalibrationEnd(DTetCalibProcEvents_OnCalibrationEndEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnCalibrationEnd(DTetCalibProcEvents_OnCalibrationEndEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnKeyDown(DTetCalibProcEvents_OnKeyDownEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnKeyDown(DTetCalibProcEvents_OnKeyDownEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnCalibrationEnd(_ITetCalibProcEvents_OnCalibrationEndEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnCalibrationEnd(_ITetCalibProcEvents_OnCalibrationEndEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnKeyDown(_ITetCalibProcEvents_OnKeyDownEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnKeyDown(_ITetCalibProcEvents_OnKeyDownEventHandler handler);
     }
     /// <summary>
     /// Only 1 and 2 are defined; any other cast value goes to the native side unchecked by this
@@ -108,7 +144,7 @@ namespace TetComp
     /// other classes in this file.
     /// </summary>
     [ComImport, Guid("1AAE4930-21AA-4AD5-B282-F9F94DA89592"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FAggregatable), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("TetComp.DTetClientEvents\0TetComp._ITetClientEvents\0\0")]
-    public class TetClientClass : ITetClient, TetClient, DTetClientEvents_Event, ITetClient2, ITetClient3, _ITetClientEvents_Event
+    public partial class TetClientClass : ITetClient, TetClient, DTetClientEvents_Event, ITetClient2, ITetClient3, _ITetClientEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Connect([MarshalAs(UnmanagedType.BStr), In] string bstrServerAddress, [In] int portNumber, [In] TetSynchronizationMode syncMode);
@@ -186,6 +222,30 @@ namespace TetComp
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern uint GetLastUnauthorizedRealm();
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event DTetClientEvents_OnGazeDataEventHandler OnGazeData;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event DTetClientEvents_OnCalibrationGazeDataEventHandler OnCalibrationGazeData;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event DTetClientEvents_OnPostGazeDataEventHandler OnPostGazeData;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event DTetClientEvents_OnPostCalibrationGazeDataEventHandler OnPostCalibrationGazeData;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event DTetClientEvents_OnTrackingStartedEventHandler OnTrackingStarted;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event DTetClientEvents_OnTrackingStoppedEventHandler OnTrackingStopped;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event DTetClientEvents_OnAddCalibrationPointStartedEventHandler OnAddCalibrationPointStarted;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event DTetClientEvents_OnAddCalibrationPointEndedEventHandler OnAddCalibrationPointEnded;
     }
 
     public enum TetConstants
@@ -410,6 +470,24 @@ namespace TetComp
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Stop();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnServiceAdded(_ITetServiceBrowserEvents_OnServiceAddedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnServiceAdded(_ITetServiceBrowserEvents_OnServiceAddedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnServiceUpdated(_ITetServiceBrowserEvents_OnServiceUpdatedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnServiceUpdated(_ITetServiceBrowserEvents_OnServiceUpdatedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnServiceRemoved(_ITetServiceBrowserEvents_OnServiceRemovedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnServiceRemoved(_ITetServiceBrowserEvents_OnServiceRemovedEventHandler handler);
     }
     /// <summary>
     /// Every string field is a BSTR that the marshaller converts, so field order and the Pack value
@@ -491,7 +569,7 @@ namespace TetComp
         public virtual extern TetTime GetCurrentTime();
     }
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("TetComp.DTetTrackStatusEvents\0TetComp._ITetTrackStatusEvents\0\0"), Guid("1DF1EC1A-B98A-4CA7-AC1C-C1C296732B1E"), ClassInterface(ClassInterfaceType.None)]
-    public class TetTrackStatusClass : IDispTetTrackStatus, TetTrackStatus, DTetTrackStatusEvents_Event, ITetTrackStatus, _ITetClientEvents, _ITetTrackStatusEvents_Event
+    public partial class TetTrackStatusClass : IDispTetTrackStatus, TetTrackStatus, DTetTrackStatusEvents_Event, ITetTrackStatus, _ITetClientEvents, _ITetTrackStatusEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Connect([MarshalAs(UnmanagedType.BStr), In] string bstrServerAddress, [In] int portNumber);
@@ -528,5 +606,11 @@ namespace TetComp
 
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FSource)]
         public virtual extern void OnAddCalibrationPointEnded([MarshalAs(UnmanagedType.Error), In] int hr);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnStopped(DTetTrackStatusEvents_OnStoppedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnStopped(DTetTrackStatusEvents_OnStoppedEventHandler handler);
     }
 }
