@@ -39,17 +39,17 @@ namespace TetComp {
 
     /// <summary>
     /// Dispatch interface of the calibration-plot control, which AxTetCalibPlot casts the control
-    /// to. Neither its IID nor its members are in these sources, so it is declared without them.
+    /// to. Its own IID is not in these sources, so it carries IDispatch's, which the control answers.
     /// </summary>
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [ComImport, Guid("00020400-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IDispTetCalibPlot {
     }
 
     /// <summary>
     /// Dispatch interface of the track-status control, which AxTetTrackStatus casts the control to;
-    /// declared without IID or members, like IDispTetCalibPlot.
+    /// it carries IDispatch's IID and no members, like IDispTetCalibPlot.
     /// </summary>
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [ComImport, Guid("00020400-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IDispTetTrackStatus {
     }
 }
