@@ -128,7 +128,7 @@ namespace TetComp {
     [ComVisible(false)]
     public delegate void _ITetClientEvents_OnAddCalibrationPointEndedExEventHandler(float timestamp, float x, float y, float leaf_x_mm, float leaf_y_mm, float leaf_z_mm);
 
-    [ComVisible(false), InterfaceType(ComInterfaceType.InterfaceIsIInspectable), TypeLibType(TypeLibTypeFlags.FRestricted)]
+    [ComVisible(false), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FRestricted)]
     [ComEventInterface(typeof(_ITetClientEvents), typeof(_ITetClientEvents_EventProvider))]
     public interface _ITetClientEvents_Event {
         /// <summary>
