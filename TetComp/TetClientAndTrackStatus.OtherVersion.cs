@@ -1,7 +1,8 @@
-// Definitions of another version of the eye tracker component, moved here from Interop.TetComp.3.cs.
-// That version's ITetClient, ITetTrackStatus, _ITetClientEvents, _ITetTrackStatusEvents and client
-// delegates (float time stamps) clash with this version's (a gaze data struct, an int hr), which the
-// sink helpers use, so the project file leaves this file out of the build.
+// Definitions of another version of the eye tracker component, moved here from
+// TetClientAndTrackStatus.cs. That version's ITetClient, ITetTrackStatus, _ITetClientEvents,
+// _ITetTrackStatusEvents and client delegates (float time stamps) clash with this version's (a gaze
+// data struct, an int hr), which the sink helpers use, so the project file leaves this file out of
+// the build.
 namespace TetComp {
     using System.Runtime.InteropServices;
 
