@@ -25,7 +25,6 @@ namespace TetComp
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Identifies the outgoing event interface whose connection point is requested from the
             // container. The bytes are taken as they stand.
             Guid g = new Guid(new byte[] {
@@ -48,8 +47,7 @@ namespace TetComp
                                          });
             // Asks the container for the connection point of that event interface. It is cached in
             // m_ConnectionPoint so that later adds reuse it.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
         

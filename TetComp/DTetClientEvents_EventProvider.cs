@@ -28,8 +28,6 @@ namespace TetComp {
         
         //Caled when it's time to allow this class to hook up this event interface
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = this.m_ConnectionPointContainer;
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             // This is the interface ID of the event interface whose connection point is requested
             // from the container.
             System.Guid eventsGuid = new System.Guid(new byte[] {
@@ -51,8 +49,7 @@ namespace TetComp {
                         196});
             // The container hands back the connection point that Advise and Unadvise are called
             // on.
-            connectionPointContainer.FindConnectionPoint(ref eventsGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
             // A new list is created on every Init, because the last remove sets the list to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

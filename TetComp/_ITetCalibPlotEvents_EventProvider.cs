@@ -19,7 +19,6 @@ namespace TetComp
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             Guid g = new Guid(new byte[] {
                                              0x8b,
                                              0x4c,
@@ -38,8 +37,7 @@ namespace TetComp
                                              0x9a,
                                              0x3e
                                          });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
         

@@ -24,15 +24,13 @@ namespace TetComp {
         /// still holds live connections.
         /// </summary>
         private void Init() {
-            IConnectionPoint tmp;
             // The Guid(byte[]) constructor requires exactly 16 bytes and throws ArgumentException
             // for any other length.
             Guid guid = new Guid(new byte[] { 
                         0x0a, 0xe3, 0xd0, 0x4d, 0x4b, 0xa3, 0x41, 0x42, 0x84, 0x52, 0x54, 0x4b, 0xe0, 0x67, 4, 0x93});
             // A failing HRESULT from FindConnectionPoint is thrown as an exception, and both
             // fields then keep their null values.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint) tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -234,7 +232,7 @@ namespace TetComp {
                         // from the same method on the same object removes a subscription made with
                         // another instance. Only the first match is removed, so a handler added
                         // twice needs two remove calls.
-                        if ((helper.m_OnGazeDataDelegate != null) && helper.m_OnGazeDataDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnGazeDataDelegate != null) && helper.m_OnGazeDataDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             // The cookie is the one Advise returned for this helper. Only this
                             // helper's connection ends; other handlers on the same connection
@@ -271,7 +269,7 @@ namespace TetComp {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
                         _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnCalibrationGazeDataDelegate != null) && helper.m_OnCalibrationGazeDataDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnCalibrationGazeDataDelegate != null) && helper.m_OnCalibrationGazeDataDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1) {
@@ -299,7 +297,7 @@ namespace TetComp {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
                         _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnPostGazeDataDelegate != null) && helper.m_OnPostGazeDataDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnPostGazeDataDelegate != null) && helper.m_OnPostGazeDataDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1) {
@@ -327,7 +325,7 @@ namespace TetComp {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
                         _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnPostCalibrationGazeDataDelegate != null) && helper.m_OnPostCalibrationGazeDataDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnPostCalibrationGazeDataDelegate != null) && helper.m_OnPostCalibrationGazeDataDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1) {
@@ -355,7 +353,7 @@ namespace TetComp {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
                         _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnTrackingStartedDelegate != null) && helper.m_OnTrackingStartedDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnTrackingStartedDelegate != null) && helper.m_OnTrackingStartedDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1) {
@@ -383,7 +381,7 @@ namespace TetComp {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
                         _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnTrackingStoppedDelegate != null) && helper.m_OnTrackingStoppedDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnTrackingStoppedDelegate != null) && helper.m_OnTrackingStoppedDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1) {
@@ -411,7 +409,7 @@ namespace TetComp {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
                         _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnAddCalibrationPointStartedDelegate != null) && helper.m_OnAddCalibrationPointStartedDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnAddCalibrationPointStartedDelegate != null) && helper.m_OnAddCalibrationPointStartedDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1) {
@@ -439,7 +437,7 @@ namespace TetComp {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
                         _ITetClientEvents_SinkHelper helper = (_ITetClientEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnAddCalibrationPointEndedDelegate != null) && helper.m_OnAddCalibrationPointEndedDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnAddCalibrationPointEndedDelegate != null) && helper.m_OnAddCalibrationPointEndedDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1) {

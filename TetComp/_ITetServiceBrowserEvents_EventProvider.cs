@@ -25,11 +25,9 @@ namespace TetComp
 
         void Init()
         {
-            IConnectionPoint connectionPoint = null;
             // Interface ID of the event source, in Guid byte-array order.
             Guid iid = new Guid(new byte[] {0xe4,0x8,0x6d,0x1f,0x53,0x12,0x84,0x41,0xb7,0x2,0x36,0xd5,0x3b,0x72,0xa8,0xd0});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint) connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             // Always a fresh list, because the last removal sets this field to null.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }         

@@ -18,11 +18,9 @@ namespace TetComp {
         /// while m_ConnectionPoint is null.
         /// </summary>
         private void Init() {
-            IConnectionPoint tmp;
             Guid guid = new Guid(new byte[] { 
                         0xe9, 0xa1, 0x19, 0x8e, 0xb5, 0x9d, 0xc6, 0x44, 0xb8, 0x61, 0x7b, 0xe3, 0x92, 230, 0x4c, 0x76});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint) tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -59,7 +57,7 @@ namespace TetComp {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
                         _ITetTrackStatusEvents_SinkHelper helper = (_ITetTrackStatusEvents_SinkHelper) this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnStoppedDelegate != null) && helper.m_OnStoppedDelegate.Equals((object) handler)) {
+                        if ((helper.m_OnStoppedDelegate != null) && helper.m_OnStoppedDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             // count was read before RemoveAt, so count <= 1 means the list is now
