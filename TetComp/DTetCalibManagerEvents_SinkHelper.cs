@@ -35,19 +35,19 @@ namespace TetComp
         /// The point notice and the process-ended notice carry one int; the other four notices
         /// carry no data.
         /// </summary>
-        public void OnPointProcessed(int a)
+        public void OnPointProcessed(int hr)
         {
             if (m_OnPointProcessedDelegate != null)
             {
-                m_OnPointProcessedDelegate(a);
+                m_OnPointProcessedDelegate(hr);
             }
         }
 
-        public void OnCalibrationProcessEnded(int a)
+        public void OnCalibrationProcessEnded(int hr)
         {
             if (m_OnCalibrationProcessEndedDelegate != null)
             {
-                m_OnCalibrationProcessEndedDelegate(a);
+                m_OnCalibrationProcessEndedDelegate(hr);
             }
         }
 

@@ -16,11 +16,11 @@ namespace TetComp
         /// The selection arrives as an untyped object and is passed on without inspection or
         /// conversion.
         /// </summary>
-        public void OnSelectedPointsChanged(object a)
+        public void OnSelectedPointsChanged(object pTetCalibPlot)
         {
             if (this.m_OnSelectedPointsChangedDelegate != null)
             {
-                this.m_OnSelectedPointsChangedDelegate(a);
+                this.m_OnSelectedPointsChangedDelegate(pTetCalibPlot);
                 return;
             }
         }

@@ -18,11 +18,11 @@ namespace TetComp
         /// Connection cookie, zero until a connection is made.
         /// </summary>
         public int m_dwCookie;
-        public void OnCalibrationEnd(int a)
+        public void OnCalibrationEnd(int hr)
         {
             if (this.m_OnCalibrationEndDelegate != null)
             {
-                this.m_OnCalibrationEndDelegate(a);
+                this.m_OnCalibrationEndDelegate(hr);
                 return;
             }
         }
@@ -30,11 +30,11 @@ namespace TetComp
         /// <summary>
         /// The key code is forwarded as the raw int received, with no mapping.
         /// </summary>
-        public void OnKeyDown(int a)
+        public void OnKeyDown(int virtualKeyCode)
         {
             if (this.m_OnKeyDownDelegate != null)
             {
-                this.m_OnKeyDownDelegate(a);
+                this.m_OnKeyDownDelegate(virtualKeyCode);
                 return;
             }
         }

@@ -27,22 +27,22 @@ namespace TetComp
         
         public _ITetCalibProcEvents_OnKeyDownEventHandler m_OnKeyDownDelegate;
         
-        public void OnCalibrationEnd(int a)
+        public void OnCalibrationEnd(int hr)
         {
             // A null delegate means no handler was attached for this event, so the callback is
             // dropped silently instead of throwing a NullReferenceException back into the native
             // caller.
             if ((this.m_OnCalibrationEndDelegate != null))
             {
-                this.m_OnCalibrationEndDelegate(a);
+                this.m_OnCalibrationEndDelegate(hr);
             }
         }
         
-        public void OnKeyDown(int a)
+        public void OnKeyDown(int virtualKeyCode)
         {
             if ((this.m_OnKeyDownDelegate != null))
             {
-                this.m_OnKeyDownDelegate(a);
+                this.m_OnKeyDownDelegate(virtualKeyCode);
             }
         }
 
@@ -71,11 +71,11 @@ namespace TetComp
         
         public DTetTrackStatusEvents_OnStoppedEventHandler m_OnStoppedDelegate;
         
-        public void OnStopped(int a)
+        public void OnStopped(int hr)
         {
             if ((this.m_OnStoppedDelegate != null))
             {
-                this.m_OnStoppedDelegate(a);
+                this.m_OnStoppedDelegate(hr);
             }
         }
 
@@ -117,7 +117,7 @@ namespace TetComp
         
         public _ITetClientEvents_OnAddCalibrationPointEndedEventHandler m_OnAddCalibrationPointEndedDelegate;
         
-        public void OnGazeData(ref TetComp.TetGazeData a)
+        public void OnGazeData(ref TetComp.TetGazeData gazeData)
         {
             // The gaze sample is passed by reference on to the handler, so any change the handler
             // makes to it is visible to the native caller once this method returns.
@@ -125,31 +125,31 @@ namespace TetComp
             {
                 // The ref is forwarded as is, with no copy, so the handler and the caller both see
                 // the same sample.
-                this.m_OnGazeDataDelegate(ref a);
+                this.m_OnGazeDataDelegate(ref gazeData);
             }
         }
         
-        public void OnCalibrationGazeData(ref TetComp.TetGazeData a)
+        public void OnCalibrationGazeData(ref TetComp.TetGazeData gazeData)
         {
             if ((this.m_OnCalibrationGazeDataDelegate != null))
             {
-                this.m_OnCalibrationGazeDataDelegate(ref a);
+                this.m_OnCalibrationGazeDataDelegate(ref gazeData);
             }
         }
         
-        public void OnPostGazeData(ref TetComp.TetGazeData a)
+        public void OnPostGazeData(ref TetComp.TetGazeData gazeData)
         {
             if ((this.m_OnPostGazeDataDelegate != null))
             {
-                this.m_OnPostGazeDataDelegate(ref a);
+                this.m_OnPostGazeDataDelegate(ref gazeData);
             }
         }
         
-        public void OnPostCalibrationGazeData(ref TetComp.TetGazeData a)
+        public void OnPostCalibrationGazeData(ref TetComp.TetGazeData gazeData)
         {
             if ((this.m_OnPostCalibrationGazeDataDelegate != null))
             {
-                this.m_OnPostCalibrationGazeDataDelegate(ref a);
+                this.m_OnPostCalibrationGazeDataDelegate(ref gazeData);
             }
         }
         
@@ -169,11 +169,11 @@ namespace TetComp
         /// The stop code is passed to the handler unchanged; this class gives no meaning to any of
         /// its values.
         /// </summary>
-        public void OnTrackingStopped(int a)
+        public void OnTrackingStopped(int hr)
         {
             if ((this.m_OnTrackingStoppedDelegate != null))
             {
-                this.m_OnTrackingStoppedDelegate(a);
+                this.m_OnTrackingStoppedDelegate(hr);
             }
         }
         
@@ -185,11 +185,11 @@ namespace TetComp
             }
         }
         
-        public void OnAddCalibrationPointEnded(int a)
+        public void OnAddCalibrationPointEnded(int hr)
         {
             if ((this.m_OnAddCalibrationPointEndedDelegate != null))
             {
-                this.m_OnAddCalibrationPointEndedDelegate(a);
+                this.m_OnAddCalibrationPointEndedDelegate(hr);
             }
         }
 

@@ -29,11 +29,11 @@ namespace TetComp
         /// <summary>
         /// Receives an int per processed point and passes it on unchanged.
         /// </summary>
-        public void OnPointProcessed(int a)
+        public void OnPointProcessed(int hr)
         {
             if (this.m_OnPointProcessedDelegate != null)
             {
-                this.m_OnPointProcessedDelegate(a);
+                this.m_OnPointProcessedDelegate(hr);
                 return;
             }
         }
@@ -41,11 +41,11 @@ namespace TetComp
         /// <summary>
         /// The int carried at the end of calibration is forwarded as-is without being checked.
         /// </summary>
-        public void OnCalibrationProcessEnded(int a)
+        public void OnCalibrationProcessEnded(int hr)
         {
             if (this.m_OnCalibrationProcessEndedDelegate != null)
             {
-                this.m_OnCalibrationProcessEndedDelegate(a);
+                this.m_OnCalibrationProcessEndedDelegate(hr);
                 return;
             }
         }

@@ -23,21 +23,20 @@ namespace TetComp
         /// <summary>
         /// The entry is passed by ref, so a handler's changes to it reach the caller.
         /// </summary>
-        public void OnServiceAdded(ref TetServiceEntry a)
+        public void OnServiceAdded(ref TetServiceEntry serviceEntry)
         {
             if (this.m_OnServiceAddedDelegate != null)
             {
-                this.m_OnServiceAddedDelegate(ref a);
+                this.m_OnServiceAddedDelegate(ref serviceEntry);
                 return;
             }
         }
 
-        public void OnServiceUpdated(
-          ref TetServiceEntry a)
+        public void OnServiceUpdated(ref TetServiceEntry serviceEntry)
         {
             if (this.m_OnServiceUpdatedDelegate != null)
             {
-                this.m_OnServiceUpdatedDelegate(ref a);
+                this.m_OnServiceUpdatedDelegate(ref serviceEntry);
                 return;
             }
         }
@@ -46,11 +45,11 @@ namespace TetComp
         /// The removed service arrives as a string only, not as an entry; a null string is passed
         /// on unchanged.
         /// </summary>
-        public void OnServiceRemoved(string a)
+        public void OnServiceRemoved(string servicename)
         {
             if (this.m_OnServiceRemovedDelegate != null)
             {
-                this.m_OnServiceRemovedDelegate(a);
+                this.m_OnServiceRemovedDelegate(servicename);
                 return;
             }
         }

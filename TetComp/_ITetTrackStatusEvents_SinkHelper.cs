@@ -24,7 +24,7 @@ namespace TetComp
         /// </summary>
         public int m_dwCookie;
 
-        public void OnStopped(int a)
+        public void OnStopped(int hr)
         {
             // Each event is one COM call, so an event that arrives with no handler assigned is
             // simply dropped and no exception goes back to the caller.
@@ -32,7 +32,7 @@ namespace TetComp
             {
                 // The argument is passed on unchanged, and any exception the handler throws goes
                 // back to the component that raised the event.
-                m_OnStoppedDelegate(a);
+                m_OnStoppedDelegate(hr);
             }
         }
 
