@@ -26,7 +26,7 @@ namespace TetComp {
         /// </summary>
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         
-        //Caled when it's time to allow this class to hook up this event interface
+        //Called when it's time to allow this class to hook up this event interface
         private void Init() {
             // This is the interface ID of the event interface whose connection point is requested
             // from the container.
