@@ -10,24 +10,24 @@ namespace TetComp
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class DTetCalibManagerEvents_SinkHelper : TetComp.DTetCalibManagerEvents
+    public sealed class DTetCalibManagerEvents_SinkHelper : DTetCalibManagerEvents
     {
         
         /// <summary>
         /// Each calibration notice has its own delegate field, so a host can subscribe to only some
         /// of them and the rest are ignored.
         /// </summary>
-        public TetComp.DTetCalibManagerEvents_OnPointProcessedEventHandler m_OnPointProcessedDelegate;
+        public DTetCalibManagerEvents_OnPointProcessedEventHandler m_OnPointProcessedDelegate;
         
-        public TetComp.DTetCalibManagerEvents_OnCalibrationProcessEndedEventHandler m_OnCalibrationProcessEndedDelegate;
+        public DTetCalibManagerEvents_OnCalibrationProcessEndedEventHandler m_OnCalibrationProcessEndedDelegate;
         
-        public TetComp.DTetCalibManagerEvents_OnCalibrationSetEventHandler m_OnCalibrationSetDelegate;
+        public DTetCalibManagerEvents_OnCalibrationSetEventHandler m_OnCalibrationSetDelegate;
         
-        public TetComp.DTetCalibManagerEvents_OnCalibPointsChangedEventHandler m_OnCalibPointsChangedDelegate;
+        public DTetCalibManagerEvents_OnCalibPointsChangedEventHandler m_OnCalibPointsChangedDelegate;
         
-        public TetComp.DTetCalibManagerEvents_OnRecalibPointsChangedEventHandler m_OnRecalibPointsChangedDelegate;
+        public DTetCalibManagerEvents_OnRecalibPointsChangedEventHandler m_OnRecalibPointsChangedDelegate;
         
-        public TetComp.DTetCalibManagerEvents_OnRemovePointsChangedEventHandler m_OnRemovePointsChangedDelegate;
+        public DTetCalibManagerEvents_OnRemovePointsChangedEventHandler m_OnRemovePointsChangedDelegate;
         
         public int m_dwCookie;
 

@@ -24,7 +24,7 @@ namespace TetComp
             // Interface ID of the plot event source, in Guid byte-array order.
             Guid iid = new Guid(new byte[] {0xc1,0xd7,0x24,0x12,0x10,0x36,0x1c,0x4b,0x82,0x94,0xc8,0x3c,0xad,0xe9,0x36,0x6});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
-            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+            this.m_aEventSinkHelpers = new ArrayList();
         }         
  
         public void add_OnSelectedPointsChanged(DTetCalibPlotEvents_OnSelectedPointsChangedEventHandler value)

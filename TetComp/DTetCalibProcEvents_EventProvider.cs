@@ -24,7 +24,7 @@ namespace TetComp
             // Interface ID of the calibration event source, in Guid byte-array order.
             Guid iid = new Guid(new byte[] {0xb4,0xeb,0x89,0x2e,0x7a,0x7c,0x53,0x4a,0xa5,0xd7,0x7d,0x97,0x49,0x1a,0x48,0x21});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
-            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+            this.m_aEventSinkHelpers = new ArrayList();
         }         
  
         public void add_OnCalibrationEnd(DTetCalibProcEvents_OnCalibrationEndEventHandler value)

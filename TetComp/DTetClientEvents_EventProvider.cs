@@ -30,7 +30,7 @@ namespace TetComp {
         private void Init() {
             // This is the interface ID of the event interface whose connection point is requested
             // from the container.
-            System.Guid eventsGuid = new System.Guid(new byte[] {
+            Guid eventsGuid = new Guid(new byte[] {
                         235,
                         40,
                         70,
@@ -72,7 +72,7 @@ namespace TetComp {
                         this.Init();
                     }
                     DTetClientEvents_SinkHelper sinkHelper = new DTetClientEvents_SinkHelper();
-                    System.Int32 cookie = 0;
+                    int cookie = 0;
                     // Every subscription gets its own sink and cookie. Two handlers therefore mean
                     // two Advise calls, not one shared sink. If Advise throws, the helper is never
                     // added to the list, and the finally block still releases the lock.
@@ -140,7 +140,7 @@ namespace TetComp {
                         this.Init();
                     }
                     DTetClientEvents_SinkHelper sinkHelper = new DTetClientEvents_SinkHelper();
-                    System.Int32 cookie = 0;
+                    int cookie = 0;
                     this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnCalibrationGazeDataDelegate = value;
@@ -188,7 +188,7 @@ namespace TetComp {
                         this.Init();
                     }
                     DTetClientEvents_SinkHelper sinkHelper = new DTetClientEvents_SinkHelper();
-                    System.Int32 cookie = 0;
+                    int cookie = 0;
                     this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnPostGazeDataDelegate = value;
@@ -237,7 +237,7 @@ namespace TetComp {
                         this.Init();
                     }
                     DTetClientEvents_SinkHelper sinkHelper = new DTetClientEvents_SinkHelper();
-                    System.Int32 cookie = 0;
+                    int cookie = 0;
                     this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnPostCalibrationGazeDataDelegate = value;
@@ -285,7 +285,7 @@ namespace TetComp {
                         this.Init();
                     }
                     DTetClientEvents_SinkHelper sinkHelper = new DTetClientEvents_SinkHelper();
-                    System.Int32 cookie = 0;
+                    int cookie = 0;
                     this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnTrackingStartedDelegate = value;
@@ -333,7 +333,7 @@ namespace TetComp {
                         this.Init();
                     }
                     DTetClientEvents_SinkHelper sinkHelper = new DTetClientEvents_SinkHelper();
-                    System.Int32 cookie = 0;
+                    int cookie = 0;
                     this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnTrackingStoppedDelegate = value;
@@ -381,7 +381,7 @@ namespace TetComp {
                         this.Init();
                     }
                     DTetClientEvents_SinkHelper sinkHelper = new DTetClientEvents_SinkHelper();
-                    System.Int32 cookie = 0;
+                    int cookie = 0;
                     this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnAddCalibrationPointStartedDelegate = value;
@@ -429,7 +429,7 @@ namespace TetComp {
                         this.Init();
                     }
                     DTetClientEvents_SinkHelper sinkHelper = new DTetClientEvents_SinkHelper();
-                    System.Int32 cookie = 0;
+                    int cookie = 0;
                     this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnAddCalibrationPointEndedDelegate = value;

@@ -19,7 +19,7 @@ namespace TetComp
             // Interface ID of the track-status event source, in Guid byte-array order.
             Guid iid = new Guid(new byte[] {0x41,0xff,0x5b,0x9a,0x25,0x2a,0x44,0x4d,0xa7,0x2a,0xe3,0x6f,0xc5,0x3c,0x9b,0xa9});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
-            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+            this.m_aEventSinkHelpers = new ArrayList();
         }
 
         public void add_OnStopped(DTetTrackStatusEvents_OnStoppedEventHandler value)

@@ -12,9 +12,9 @@ namespace TetComp
     /// ClassInterfaceType.None means COM sees only the implemented event interface, not a generated
     /// class interface.
     /// </summary>
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public sealed class _ITetCalibProcEvents_SinkHelper : TetComp._ITetCalibProcEvents
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class _ITetCalibProcEvents_SinkHelper : _ITetCalibProcEvents
     {
         
         /// <summary>
@@ -62,9 +62,9 @@ namespace TetComp
     /// Sink for tracking status events. It relays only OnStopped and forwards the error code
     /// without changing it.
     /// </summary>
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public sealed class DTetTrackStatusEvents_SinkHelper : TetComp.DTetTrackStatusEvents
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class DTetTrackStatusEvents_SinkHelper : DTetTrackStatusEvents
     {
         
         public int m_dwCookie;
@@ -86,9 +86,9 @@ namespace TetComp
         }
     }
     
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public sealed class _ITetClientEvents_SinkHelper : TetComp._ITetClientEvents
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class _ITetClientEvents_SinkHelper : _ITetClientEvents
     {
         
         /// <summary>
@@ -117,7 +117,7 @@ namespace TetComp
         
         public _ITetClientEvents_OnAddCalibrationPointEndedEventHandler m_OnAddCalibrationPointEndedDelegate;
         
-        public void OnGazeData(ref TetComp.TetGazeData gazeData)
+        public void OnGazeData(ref TetGazeData gazeData)
         {
             // The gaze sample is passed by reference on to the handler, so any change the handler
             // makes to it is visible to the native caller once this method returns.
@@ -129,7 +129,7 @@ namespace TetComp
             }
         }
         
-        public void OnCalibrationGazeData(ref TetComp.TetGazeData gazeData)
+        public void OnCalibrationGazeData(ref TetGazeData gazeData)
         {
             if ((this.m_OnCalibrationGazeDataDelegate != null))
             {
@@ -137,7 +137,7 @@ namespace TetComp
             }
         }
         
-        public void OnPostGazeData(ref TetComp.TetGazeData gazeData)
+        public void OnPostGazeData(ref TetGazeData gazeData)
         {
             if ((this.m_OnPostGazeDataDelegate != null))
             {
@@ -145,7 +145,7 @@ namespace TetComp
             }
         }
         
-        public void OnPostCalibrationGazeData(ref TetComp.TetGazeData gazeData)
+        public void OnPostCalibrationGazeData(ref TetGazeData gazeData)
         {
             if ((this.m_OnPostCalibrationGazeDataDelegate != null))
             {

@@ -19,7 +19,7 @@ namespace TetComp
             // Interface ID of the calibration manager event source, in Guid byte-array order.
             Guid iid = new Guid(new byte[] {0x74,0x78,0x1f,0xa3,0x8b,0x80,0xd,0x4a,0x96,0x7f,0x7a,0xd4,0x80,0x5b,0xe9,0x6b});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
-            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+            this.m_aEventSinkHelpers = new ArrayList();
         }
 
         public void add_OnPointProcessed(_ITetCalibManagerEvents_OnPointProcessedEventHandler value)

@@ -19,7 +19,7 @@ namespace TetComp
             // Interface ID of the calibration procedure event source, in Guid byte-array order.
             Guid iid = new Guid(new byte[] {0x27,0x2e,0x31,0xa5,0x3b,0xd,0x6c,0x43,0x8a,0x86,0x9e,0x13,0x80,0x18,0xd9,0xe5});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
-            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+            this.m_aEventSinkHelpers = new ArrayList();
         }
 
         public void add_OnCalibrationEnd(_ITetCalibProcEvents_OnCalibrationEndEventHandler value)

@@ -29,7 +29,7 @@ namespace TetComp
             Guid iid = new Guid(new byte[] {0xe4,0x8,0x6d,0x1f,0x53,0x12,0x84,0x41,0xb7,0x2,0x36,0xd5,0x3b,0x72,0xa8,0xd0});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             // Always a fresh list, because the last removal sets this field to null.
-            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+            this.m_aEventSinkHelpers = new ArrayList();
         }         
  
         public void add_OnServiceAdded(_ITetServiceBrowserEvents_OnServiceAddedEventHandler value)

@@ -10,13 +10,13 @@ namespace TetComp
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class _ITetTrackStatusEvents_SinkHelper : TetComp._ITetTrackStatusEvents
+    public sealed class _ITetTrackStatusEvents_SinkHelper : _ITetTrackStatusEvents
     {
         
         /// <summary>
         /// Null until the host assigns a handler; OnStopped then returns without doing anything.
         /// </summary>
-        public TetComp._ITetTrackStatusEvents_OnStoppedEventHandler m_OnStoppedDelegate;
+        public _ITetTrackStatusEvents_OnStoppedEventHandler m_OnStoppedDelegate;
         
         /// <summary>
         /// Connection cookie for this receiver, starting at 0; the class only stores it and never
